@@ -125,7 +125,7 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                     {
                         HtmlGenericControl li = new HtmlGenericControl("li");
                         tabs1.Controls.Add(li);
-                         tabs1.Attributes.Add("style", "border: 1px solid #999999;background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px;");
+                         tabs1.Attributes.Add("style", "background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px;");
                         HtmlGenericControl a = new HtmlGenericControl("a");
                         a.Attributes.Add("target", "_blank");
                         a.Attributes.Add("href", Convert.ToString(dv[i]["PageName"]));
@@ -148,7 +148,7 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                     {
                         HtmlGenericControl li = new HtmlGenericControl("li");
                         tabs2.Controls.Add(li);
-                        tabs2.Attributes.Add("style", "border: 1px solid #999999;background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px;");
+                        tabs2.Attributes.Add("style", "background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px;");
                         HtmlGenericControl a = new HtmlGenericControl("a");
                         a.Attributes.Add("target", "_blank");
                         a.Attributes.Add("href", Convert.ToString(dv[j]["PageName"]));
@@ -174,11 +174,11 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                         ReportList.Attributes.Add("style", "#MasterList:hover {background-color:"+colour+"};");
                         if (dv.Count <= 10)
                         {
-                            tabs3.Attributes.Add("style", "border: 1px solid #999999;background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px; height:auto;");
+                            tabs3.Attributes.Add("style", "background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px; height:auto;");
                         }
                         else if (dv.Count > 10)
                         {
-                            tabs3.Attributes.Add("style", "border: 1px solid #999999;background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px; height:450px;");
+                            tabs3.Attributes.Add("style", "background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px; height:450px;");
                         }
                         HtmlGenericControl a = new HtmlGenericControl("a");
                         a.Attributes.Add("target", "_blank");
@@ -202,7 +202,7 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                     {
                         HtmlGenericControl li = new HtmlGenericControl("li");
                         tabs4.Controls.Add(li);
-                        tabs4.Attributes.Add("style", "border: 1px solid #999999;background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px;");
+                        tabs4.Attributes.Add("style", "background-color: #F0F0F0;box-shadow: 0px 0px 8px #999999; -moz-box-shadow: 0px 0px 10px #999999;-webkit-box-shadow: 0px 0px 10px #999999;border: 1px solid #D9D9D9;border-radius: 15px;");
                         HtmlGenericControl a = new HtmlGenericControl("a");
                         a.Attributes.Add("target", "_blank");
                         a.Attributes.Add("href", Convert.ToString(dv[l]["PageName"]));
