@@ -3,8 +3,8 @@
 # test database (run.sh), runs the tests against them and stops them.
 set -euo pipefail
 cd "$(dirname "$0")"
-dpkg -s mono-complete mono-fastcgi-server4 nginx-light curl sqlite3 > /dev/null 2>&1 ||
-    { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete mono-fastcgi-server4 nginx-light curl sqlite3; }
+packages="mono-complete mono-fastcgi-server4 nginx-light curl sqlite3"
+dpkg -s $packages > /dev/null 2>&1 || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y $packages; }
 mkdir -p out
 rm -f out/test.db
 trap 'kill $(cat out/pids) 2>/dev/null' EXIT

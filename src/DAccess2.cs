@@ -10,10 +10,9 @@ public class DAccess2
     public string GetFunction(string sql)
     {
         using (SqlConnection con = new SqlConnection(connectionString))
-        using (SqlCommand cmd = new SqlCommand(sql, con))
         {
             con.Open();
-            object value = cmd.ExecuteScalar();
+            object value = Command(sql, "Text", con).ExecuteScalar();
             return value == null ? "0" : Convert.ToString(value);
         }
     }
