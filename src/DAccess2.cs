@@ -39,7 +39,13 @@ public class DAccess2
 
     public void userTimeOut(string entryCode)
     {
-        update_method_wo_parameter("update Login_Log set Logout_Time='" + DateTime.Now.ToString("s") + "' where Entry_Code='" + entryCode + "'", "Text");
+        using (SqlConnection con = new SqlConnection(connectionString))
+        {
+            con.Open();
+            SqlCommand cmd = Command("update Login_Log set Logout_Time='" + DateTime.Now.ToString("s") + "' where Entry_Code=@EntryCode", "Text", con);
+            cmd.Parameters.AddWithValue("@EntryCode", entryCode);
+            cmd.ExecuteNonQuery();
+        }
     }
 
     private SqlCommand Command(string sql, string type, SqlConnection con)

@@ -2,7 +2,8 @@
 // wire protocol (TDS 7.4) on 127.0.0.1, so that the real SqlClient in DAccess2 connects to it
 // unchanged. It keeps the data in a SQLite file, splits each batch into T-SQL statements with
 // ScriptDom and runs each statement's text on SQLite; an IF is decided by evaluating its
-// predicate on SQLite. Only what the project's own SQL uses: SQL batches, no RPC, transactions or TLS.
+// predicate on SQLite. Only what the project's own SQL uses: SQL batches and sp_executesql calls with
+// NVARCHAR parameters of up to 4000 characters, no other RPC, transactions or TLS.
 // Usage: SqlServerStandIn <port> <database file> <schema file, run when the database file is new>
 using System.Globalization;
 using System.Net;
@@ -58,6 +59,12 @@ class StandIn
                     int headers = BitConverter.ToInt32(message, 0);
                     Send(stream, RunBatch(Encoding.Unicode.GetString(message, headers, message.Length - headers)), packetSize);
                 }
+                else if (type == 0x03)
+                {
+                    // RPC sp_executesql: the statement, the parameters' declarations, then their values.
+                    var values = ReadParameters(message);
+                    Send(stream, RunBatch((string)values[0].Value, values.Skip(2).ToList()), packetSize);
+                }
             }
         }
         catch (Exception e) when (e is IOException or EndOfStreamException) { }
@@ -76,6 +83,21 @@ class StandIn
             body.Write(payload);
         } while ((header[1] & 1) == 0);
         return (header[0], body.ToArray());
+    }
+
+    static List<(string Name, object Value)> ReadParameters(byte[] message)
+    {
+        var r = new BinaryReader(new MemoryStream(message));
+        r.ReadBytes(r.ReadInt32() - 4 + 6); // the headers, procedure id 0xFFFF 10 and option flags
+        var values = new List<(string, object)>();
+        while (r.BaseStream.Position < message.Length)
+        {
+            var name = Encoding.Unicode.GetString(r.ReadBytes(r.ReadByte() * 2));
+            r.ReadBytes(1 + 1 + 2 + 5); // status, type NVARCHAR, maximum length, collation
+            int length = r.ReadUInt16();
+            values.Add((name, length == ushort.MaxValue ? DBNull.Value : Encoding.Unicode.GetString(r.ReadBytes(length))));
+        }
+        return values;
     }
 
     static void Send(Stream stream, byte[] data, int packetSize)
@@ -104,6 +126,10 @@ class StandIn
         w.Write((byte)(name.Length / 2));
         w.Write(name);
         w.Write(new byte[] { 16, 0, 0, 0 });
+        // ENVCHANGE with the default collation, which SqlClient writes into each parameter it sends.
+        w.Write(new byte[] { 0xE3, 8, 0, 7, 5 });
+        w.Write(Collation);
+        w.Write((byte)0);
         WriteDone(w, 0, 0, 0);
         return output.ToArray();
     }
@@ -118,7 +144,7 @@ class StandIn
 
     // Runs a batch and returns its token stream: a result set for each SELECT, a DONE with
     // the row count for each INSERT/UPDATE/DELETE, an ERROR token when a statement fails.
-    public byte[] RunBatch(string sql)
+    public byte[] RunBatch(string sql, List<(string Name, object Value)> parameters = null)
     {
         var output = new MemoryStream();
         var w = new BinaryWriter(output);
@@ -133,7 +159,7 @@ class StandIn
                 if (errors.Count > 0)
                     throw new InvalidDataException(errors[0].Message);
                 foreach (var statement in script.Batches.SelectMany(b => b.Statements))
-                    Run(db, sql, statement, w, dones);
+                    Run(db, sql, statement, w, dones, parameters);
             }
             catch (Exception e) when (e is SqliteException or InvalidDataException)
             {
@@ -162,7 +188,7 @@ class StandIn
         return reply;
     }
 
-    static void Run(SqliteConnection db, string sql, TSqlStatement statement, BinaryWriter w, List<long> dones)
+    static void Run(SqliteConnection db, string sql, TSqlStatement statement, BinaryWriter w, List<long> dones, List<(string Name, object Value)> parameters)
     {
         if (statement is IfStatement ifStatement)
         {
@@ -172,11 +198,13 @@ class StandIn
             check.CommandText = "select case when " + sql.Substring(start, ifStatement.ThenStatement.StartOffset - start) + " then 1 else 0 end";
             var chosen = Convert.ToInt64(check.ExecuteScalar()) == 1 ? ifStatement.ThenStatement : ifStatement.ElseStatement;
             if (chosen != null)
-                Run(db, sql, chosen, w, dones);
+                Run(db, sql, chosen, w, dones, parameters);
             return;
         }
         using var command = db.CreateCommand();
         command.CommandText = sql.Substring(statement.StartOffset, statement.FragmentLength);
+        foreach (var (name, value) in parameters ?? new())
+            command.Parameters.AddWithValue(name, value);
         using var reader = command.ExecuteReader();
         if (reader.FieldCount == 0)
         {
