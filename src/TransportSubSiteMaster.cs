@@ -27,7 +27,7 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
         if (group_user.Contains(";"))
         {
             string[] group_semi = group_user.Split(';');
-            group_user = Convert.ToString(group_semi[0]);
+            group_user = group_semi[0];
         }
 
         if (Session["group_code"].ToString().Trim() != "" && (Session["group_code"].ToString().Trim() != "0" && Session["group_code"].ToString().Trim() != "-1"))
@@ -74,7 +74,7 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                 if (desig_code != "" && desig_code != null)
                 {
                     string desig_name = "";
-                    sql = "select dm.desig_name from desig_master dm where dm.desig_code='" + desig_code.ToString() + "' and collegecode=" + Session["collegecode"].ToString();
+                    sql = "select dm.desig_name from desig_master dm where dm.desig_code='" + desig_code + "' and collegecode=" + Session["collegecode"].ToString();
                     desig_name = da.GetFunction(sql);
 
                     string staffname = "";
@@ -85,9 +85,9 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                     string dept_name = "";
                     sql = "select dt.dept_acronym from Department dt,stafftrans st where dt.Dept_code=st.dept_code and staff_code='" + Session["staff_code"] + "' and latestrec=1";
                     dept_name = da.GetFunction(sql);
-                    lbslstaffname.Text = Convert.ToString(staffname);
-                    lbldesignation.Text = Convert.ToString(desig_name);
-                    lbldept.Text = Convert.ToString(dept_name);
+                    lbslstaffname.Text = staffname;
+                    lbldesignation.Text = desig_name;
+                    lbldept.Text = dept_name;
                 }
             }
             else
@@ -95,7 +95,7 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
                 string usernamer = "";
                 sql = "select full_name from usermaster where user_code='" + Session["UserCode"] + "'";
                 usernamer = da.GetFunction(sql);
-                lbslstaffname.Text = Convert.ToString(usernamer);
+                lbslstaffname.Text = usernamer;
             }
         }
 
@@ -104,7 +104,6 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
           
             EntryCheck();
             DataSet ds = new DataSet();
-            DataTable dt = new DataTable();
             DataView dv = new DataView();
 
             string masterquery = string.Empty;
@@ -329,8 +328,7 @@ color:lightyellow;
     {
         if (Session["Entry_Code"] != null)
         {
-            string EntryCode = Session["Entry_Code"].ToString();
-                 da.userTimeOut(EntryCode);
+            da.userTimeOut(Session["Entry_Code"].ToString());
 
         }
 
