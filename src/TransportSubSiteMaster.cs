@@ -92,10 +92,10 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
             }
             else
             {
-                string usernamer = "";
+                string username = "";
                 sql = "select full_name from usermaster where user_code='" + Session["UserCode"] + "'";
-                usernamer = da.GetFunction(sql);
-                lbslstaffname.Text = usernamer;
+                username = da.GetFunction(sql);
+                lbslstaffname.Text = username;
             }
         }
 
@@ -219,9 +219,9 @@ public partial class TransportSubSiteMaster : System.Web.UI.MasterPage
         catch
         {
         }
-        LiteralControl script2 = new LiteralControl();
+        LiteralControl menustyle = new LiteralControl();
 
-        script2.Text = @"<style type=""text/css"" rel=""stylesheet"">#showmenupages .has-sub ul li:hover a
+        menustyle.Text = @"<style type=""text/css"" rel=""stylesheet"">#showmenupages .has-sub ul li:hover a
                                                 {
 color:lightyellow;
                                                     background-color:"+ colour+@";
@@ -250,7 +250,7 @@ color:lightyellow;
            
         
            
-        this.Page.Header.Controls.Add(script2);
+        this.Page.Header.Controls.Add(menustyle);
     }
 
     private DataTable BuildTable()
